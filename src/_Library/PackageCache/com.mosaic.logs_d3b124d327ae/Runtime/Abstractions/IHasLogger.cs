@@ -1,0 +1,7 @@
+namespace Mosaic.Logs.Runtime.Abstractions
+{
+    public interface IHasLogger
+    {
+        ILogger Logger { get; }
+    }
+}
